@@ -1,0 +1,172 @@
+using System;
+using System.Net;
+using System.IO;
+using System.Collections;
+using System.ComponentModel;
+using System.Windows.Forms;
+using System.Media;
+using System.Threading;
+using System.Text.RegularExpressions;
+namespace CalneRia
+{
+    /// <summary>
+    /// Fetches one audio clip per text item on a background worker, saves each as an .mp3 under the
+    /// temporary Voice folder, then plays the clip saved last.
+    /// </summary>
+    public class SkMedia
+    {
+
+        private BackgroundWorker 异步朗读Sk;
+        private SoundPlayer 播放Sk;
+        private string 当前语音名;
+       
+        public SkMedia()
+        {
+
+            播放Sk = new System.Media.SoundPlayer();
+
+
+        }//初始化语音播放;
+
+        /// <summary>
+        /// Each call builds a new worker and overwrites the stored one, so an earlier run keeps
+        /// going but can no longer be reached through this field.
+        /// </summary>
+        public void RunPlayStringAsync(ArrayList 语音文本数组)
+        {
+
+
+            //设置是否支持异步取消
+            异步朗读Sk = new BackgroundWorker { WorkerReportsProgress = true, WorkerSupportsCancellation = false };
+
+            异步朗读Sk.DoWork += new DoWorkEventHandler(朗读后台处理);
+            异步朗读Sk.ProgressChanged += new ProgressChangedEventHandler(朗读进度改变);
+            异步朗读Sk.RunWorkerCompleted += new RunWorkerCompletedEventHandler(朗读完成);
+            异步朗读Sk.RunWorkerAsync(语音文本数组);
+        }
+
+        private void 朗读后台处理(object e, DoWorkEventArgs o)
+        {
+            // 后台操作
+            BackgroundWorker 异步朗读Sk = e as BackgroundWorker;
+            ArrayList 语音文本数组 = o.Argument as ArrayList;
+            ArrayList 语音文件数组 = new ArrayList();
+            // The text goes into the query string without encoding, and an empty list gives no
+            // requests and never reaches the Count divisions.
+            for (int 未知遍历计数 = 0; 未知遍历计数 < 语音文本数组.Count; 未知遍历计数++)
+            {
+
+                string TTS = @"http://translate.google.com/translate_tts?client=tw-ob&attrib_nl=true&q=" + 语音文本数组[未知遍历计数].ToString() + "";
+
+                WebRequest myReq = WebRequest.Create(TTS);
+                Stream rbs = myReq.GetResponse().GetResponseStream();
+                if (Directory.Exists(CalneRia.SkPath.软件临时目录 + "/Voice/") == false)
+                {
+                    Directory.CreateDirectory(CalneRia.SkPath.软件临时目录 + "/Voice/");
+                }//如果目录不存在就创建
+                // FileMode.Create overwrites an existing clip with the same text, so duplicate
+                // items keep only the last download.
+                FileStream fs = new FileStream(语音文件路径(语音文本数组[未知遍历计数].ToString()), FileMode.Create);
+                byte[] buf = new byte[30 * 1024]; // 30k
+                int 读取长度 = rbs.Read(buf, 0, 30 * 1024);
+                while (读取长度 > 0)
+                {
+                    fs.Write(buf, 0, 读取长度);
+                    读取长度 = rbs.Read(buf, 0, 30 * 1024);
+                }
+                fs.Flush();
+                fs.Close();
+                rbs.Close();
+                当前语音名 = 语音文本数组[未知遍历计数].ToString();
+                // Spreads about half a second of delay across the whole run, e.g. 4 items sleep
+                // 125 ms each.
+                Thread.Sleep(Convert.ToInt32((float)500 / (float)语音文本数组.Count));
+                // Reports cumulative percent, e.g. item 2 of 4 gives 50, and the last item always
+                // gives 100.
+                异步朗读Sk.ReportProgress((未知遍历计数 + 1) * 100 / 语音文本数组.Count);
+                // Cancellation is turned off on this worker, so this check never breaks the loop.
+                if (异步朗读Sk.CancellationPending)
+                {
+                    o.Cancel = true;
+                    break;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Resolves the full path and requires it to stay inside the Voice folder, so text
+        /// containing ".." or a rooted path throws instead of writing elsewhere.
+        /// </summary>
+        private static string 语音文件路径(string 语音名)
+        {
+            string 语音目录 = Path.GetFullPath(CalneRia.SkPath.软件临时目录 + "/Voice/");
+            string 文件路径 = Path.GetFullPath(Path.Combine(语音目录, 语音名 + ".mp3"));
+            if (!文件路径.StartsWith(语音目录, StringComparison.OrdinalIgnoreCase))
+            {
+                throw new ArgumentException("语音文件名无效: " + 语音名);
+            }
+            return 文件路径;
+        }
+
+        private void 朗读进度改变(object e, ProgressChangedEventArgs o)
+        {
+            ISk.SkBaseShowMessage 第一提示窗口 = new ISk.SkBaseShowMessage("语音转换进度", "正在转换语音中" + Convert.ToString(o.ProgressPercentage) + "%".ToString());
+            第一提示窗口.Close();
+
+        }
+
+        private void 朗读完成(object e, RunWorkerCompletedEventArgs o)
+        {
+
+            // Only the last saved name is loaded, and if DoWork failed this runs anyway with
+            // whatever name was set before.
+            播放Sk.Load(CalneRia.SkPath.软件临时目录 + "\\Voice\\" + 当前语音名 + ".mp3");
+            播放Sk.Play();
+
+        }
+
+        public void PlayerString(ArrayList 语音文本数组)
+        {
+
+
+            异步朗读Sk = new BackgroundWorker { WorkerReportsProgress = true, WorkerSupportsCancellation = false };
+
+            异步朗读Sk.DoWork += new DoWorkEventHandler(朗读后台处理);
+            异步朗读Sk.ProgressChanged += new ProgressChangedEventHandler(朗读进度改变);
+            异步朗读Sk.RunWorkerCompleted += new RunWorkerCompletedEventHandler(朗读完成);
+            异步朗读Sk.RunWorkerAsync(语音文本数组);
+
+
+        }
+
+        /// <summary>
+        /// Returns URLs without fetching them, one per whitespace-free run, and appends ".mp3" to
+        /// the query text.
+        /// </summary>
+        public ArrayList 到语音文本枚举(string 字符串)
+        {
+            //基本地址
+            string url = @"http://translate.google.com/translate_tts?client=tw-ob&attrib_nl=true&q=";
+
+            //按空格,分组得到词句字符串数组
+            string[] strarr = 字符串.Split(' ');
+            ArrayList aline = new ArrayList();
+
+                foreach (string st in strarr)//词类轮询处理
+                {
+
+                    // Runs longer than 99 characters are split into several 99-character pieces.
+                    foreach (Match m in Regex.Matches(st, @"[\S]{1,99}"))
+                    {
+                        //记录(添加)需要处理的词句
+                        aline.Add(url + m.Value + ".mp3");
+                       
+                    }
+
+
+                }
+            
+            return aline;
+        }//语音转换文本;
+    }
+}
