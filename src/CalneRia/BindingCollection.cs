@@ -18,7 +18,8 @@ namespace CalneRia
         }
 
         /// <summary>
-        /// Only records the direction and property, and the items are never reordered.
+        /// Orders the items by the property's value in the given direction and tells bound
+        /// controls that the whole list changed.
         /// </summary>
         protected override void ApplySortCore(PropertyDescriptor property,
             ListSortDirection direction)
@@ -26,6 +27,14 @@ namespace CalneRia
             allow_sorting = true;
             this.sortDirection = direction;
             this.sortProperty = property;
+            List<T> sorted = new List<T>(this.Items);
+            sorted.Sort((x, y) => (direction == ListSortDirection.Ascending ? 1 : -1)
+                * System.Collections.Comparer.Default.Compare(property.GetValue(x), property.GetValue(y)));
+            for (int i = 0; i < sorted.Count; i++)
+            {
+                this.Items[i] = sorted[i];
+            }
+            this.OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));
         }
 
         protected override void RemoveSortCore()
@@ -33,13 +42,9 @@ namespace CalneRia
             allow_sorting = false;
         }
 
-        /// <summary>
-        /// Always reports sorted, even after RemoveSortCore, so bound grids keep showing a sort
-        /// state.
-        /// </summary>
         protected override bool IsSortedCore
         {
-            get { return true; }
+            get { return allow_sorting; }
         }
 
         protected override ListSortDirection SortDirectionCore
@@ -47,12 +52,9 @@ namespace CalneRia
             get { return this.sortDirection; }
         }
 
-        /// <summary>
-        /// Returns null even after a sort is applied, so grids get no sort column back.
-        /// </summary>
         protected override PropertyDescriptor SortPropertyCore
         {
-            get { return null; }
+            get { return this.sortProperty; }
         }
 
         protected override bool SupportsSortingCore

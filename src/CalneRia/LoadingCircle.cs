@@ -98,7 +98,8 @@ namespace CalneRia
 			}
 			set
 			{
-
+				this._color = value;
+				base.Invalidate();
 			}
 		}
 
@@ -111,7 +112,8 @@ namespace CalneRia
 			}
 			set
 			{
-
+				this._outerCircleRadius = value;
+				base.Invalidate();
 			}
 		}
 
@@ -124,7 +126,8 @@ namespace CalneRia
 			}
 			set
 			{
-
+				this._innerCircleRadius = value;
+				base.Invalidate();
 			}
 		}
 
@@ -178,7 +181,8 @@ namespace CalneRia
 			}
 			set
 			{
-
+				this._spokeThickness = value;
+				base.Invalidate();
 			}
 		}
 
@@ -191,7 +195,9 @@ namespace CalneRia
 			}
 			set
 			{
-
+				// Each step of RotationSpeed is one timer interval of CUSTOM_TIMER_INTERVAL milliseconds.
+				this._rotationSpeed = value;
+				this.timer.Interval = value * CUSTOM_TIMER_INTERVAL;
 			}
 		}
 
@@ -207,7 +213,8 @@ namespace CalneRia
 			}
 			set
 			{
-
+				this._stylePresets = value;
+				this.OnRotationStyleChanged();
 			}
 		}
 
@@ -232,77 +239,148 @@ namespace CalneRia
 
 		private void timer_Tick(object sender, EventArgs e)
 		{
+			if (this._active)
+			{
+				// Every spoke moves on by one place, so the highlight turns one spoke per tick.
+				for (int i = 0; i < this._numberSpoke; i++)
+				{
+					this._rotationSpanArray[i] = (this._rotationSpanArray[i] + FULL_ANGLE / this._numberSpoke) % FULL_ANGLE;
+				}
+				base.Invalidate();
+			}
 		}
 
 		private void LoadingCircle_VisibleChanged(object sender, EventArgs e)
 		{
-
+			// A running timer means the control was asked to be active; hidden, the flag stays false.
+			this.Active = this.timer.Enabled;
 		}
 
 		protected override void OnPaint(PaintEventArgs e)
 		{
+			if (this._numberSpoke > 0)
+			{
+				e.Graphics.SmoothingMode = SmoothingMode.HighQuality;
+				PointF size = this.GetMaximumSize(this);
+				this._rotationPoint = new PointF(size.X / 2f, size.Y / 2f);
+				this._rotationColor = this.ComputeRotationColor(this._color, this._active, this._numberSpoke);
+				for (int i = 0; i < this._numberSpoke; i++)
+				{
+					this.DrawSpokeLine(e.Graphics, this.GetCoordinate(this._rotationPoint, this._innerCircleRadius, this._rotationSpanArray[i]), this.GetCoordinate(this._rotationPoint, this._outerCircleRadius, this._rotationSpanArray[i]), this._rotationColor[i], this._spokeThickness);
+				}
+			}
+			base.OnPaint(e);
 		}
 
 		private Color ModifyAlpha(Color baseColor, int alpha)
 		{
-			return this.DEFAULT_COLOR;
+			return Color.FromArgb(alpha, baseColor.R, baseColor.G, baseColor.B);
 		}
 
 		private void OnRotationStyleChanged()
 		{
-
+			switch (this._stylePresets)
+			{
+				case LoadingCircle.StylePresets.MacOSX:
+					this.OnMacOSXStyleLoad();
+					break;
+				case LoadingCircle.StylePresets.Firefox:
+					this.OnFirefoxStyleLoad();
+					break;
+				case LoadingCircle.StylePresets.IE7:
+					this.OnIE7StyleLoad();
+					break;
+				case LoadingCircle.StylePresets.Custom:
+					this.RotationSpeed = CUSTOM_ROTATION_SPEED;
+					break;
+			}
 		}
 
 		private Color[] ComputeRotationColor(Color colorBase, bool active, int numberSpoke)
 		{
-			return null;
+			// Active: the last spoke is in the full colour and the ones behind it fade away.
+			// Not active: every spoke is drawn in the faintest shade.
+			Color[] colors = new Color[numberSpoke];
+			for (int i = 0; i < numberSpoke; i++)
+			{
+				colors[i] = this.ModifyAlpha(colorBase, active ? 255 * (i + 1) / numberSpoke : 255 / numberSpoke);
+			}
+			return colors;
 		}
 
 		private void OnMacOSXStyleLoad()
 		{
+			this.SetCircleAppearance(MACOSX_NUMBER_SPOKE, MACOSX_SPOKE_THICKNESS, MACOSX_INNER_CIRCLE_RADIUS, MACOSX_OUTER_CIRCLE_RADIUS);
+			this.RotationSpeed = MACOSX_ROTATION_SPEED;
 		}
 
 		private PointF GetMaximumSize(Control control)
 		{
-			return default(PointF);
+			return new PointF(control.Width, control.Height);
 		}
 
 		private void DrawSpokeLine(Graphics g, PointF center, PointF lineEnd, Color color, int lineThickness)
 		{
-
+			using (Pen pen = new Pen(color, lineThickness))
+			{
+				pen.StartCap = LineCap.Round;
+				pen.EndCap = LineCap.Round;
+				g.DrawLine(pen, center, lineEnd);
+			}
 		}
 
 		private PointF GetCoordinate(PointF center, int radius, double angle)
 		{
-			return default(PointF);
+			double radian = angle * Math.PI / STRAIGHT_ANGLE;
+			return new PointF(center.X + radius * (float)Math.Cos(radian), center.Y + radius * (float)Math.Sin(radian));
 		}
 
 		private void OnFirefoxStyleLoad()
 		{
+			// The two tick indices give this preset its spoke thickness and outer radius.
+			this.SetCircleAppearance(FIREFOX_NUMBER_SPOKE, FIREFOX_ACTIVE_TICK_INDEX, FIREFOX_INNER_CIRCLE_RADIUS, FIREFOX_INACTIVE_TICK_INDEX);
+			this.RotationSpeed = FIREFOX_ROTATION_SPEED;
 		}
 
 		private double[] GetCirclePortions(int numSpoke)
 		{
-			return null;
+			double[] angles = new double[numSpoke];
+			for (int i = 0; i < numSpoke; i++)
+			{
+				angles[i] = i * FULL_ANGLE / numSpoke;
+			}
+			return angles;
 		}
 
 		private void OnIE7StyleLoad()
 		{
+			this.SetCircleAppearance(IE7_NUMBER_SPOKE, IE7_SPOKE_THICKNESS, IE7_INNER_CIRCLE_RADIUS, IE7_OUTER_CIRCLE_RADIUS);
 		}
 
 		public override Size GetPreferredSize(Size proposedSize)
 		{
-			return default(Size);
+			// The round caps reach half a spoke's thickness past the larger radius on each side.
+			int diameter = 2 * Math.Max(this._innerCircleRadius, this._outerCircleRadius) + this._spokeThickness;
+			return new Size(diameter, diameter);
 		}
 
 		public void SetCircleAppearance(int numberSpoke, int spokeThickness, int innerCircleRadius, int outerCircleRadius)
 		{
-
+			this._numberSpoke = numberSpoke;
+			this._spokeThickness = spokeThickness;
+			this._innerCircleRadius = innerCircleRadius;
+			this._outerCircleRadius = outerCircleRadius;
+			this._rotationSpanArray = this.GetCirclePortions(numberSpoke);
+			base.Invalidate();
 		}
 
 		protected override void Dispose(bool disposing)
 		{
-
+			if (disposing && this.components != null)
+			{
+				this.components.Dispose();
+			}
+			base.Dispose(disposing);
 		}
     }
 }

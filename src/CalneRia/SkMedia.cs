@@ -120,7 +120,8 @@ namespace CalneRia
 
             // Only the last saved name is loaded, and if DoWork failed this runs anyway with
             // whatever name was set before.
-            播放Sk.Load(CalneRia.SkPath.软件临时目录 + "\\Voice\\" + 当前语音名 + ".mp3");
+            播放Sk.SoundLocation = CalneRia.SkPath.软件临时目录 + "\\Voice\\" + 当前语音名 + ".mp3";
+            播放Sk.Load();
             播放Sk.Play();
 
         }
@@ -140,14 +141,11 @@ namespace CalneRia
         }
 
         /// <summary>
-        /// Returns URLs without fetching them, one per whitespace-free run, and appends ".mp3" to
-        /// the query text.
+        /// Returns the texts to speak, one per whitespace-free run, each cut into pieces of at
+        /// most 99 characters.
         /// </summary>
         public ArrayList 到语音文本枚举(string 字符串)
         {
-            //基本地址
-            string url = @"http://translate.google.com/translate_tts?client=tw-ob&attrib_nl=true&q=";
-
             //按空格,分组得到词句字符串数组
             string[] strarr = 字符串.Split(' ');
             ArrayList aline = new ArrayList();
@@ -159,7 +157,7 @@ namespace CalneRia
                     foreach (Match m in Regex.Matches(st, @"[\S]{1,99}"))
                     {
                         //记录(添加)需要处理的词句
-                        aline.Add(url + m.Value + ".mp3");
+                        aline.Add(m.Value);
                        
                     }
 
