@@ -195,7 +195,7 @@ namespace CalneRia
 			}
 			set
 			{
-				// Each step of RotationSpeed is one timer interval of CUSTOM_TIMER_INTERVAL milliseconds.
+				// RotationSpeed counts steps of CUSTOM_TIMER_INTERVAL milliseconds between two moves of the highlight.
 				this._rotationSpeed = value;
 				this.timer.Interval = value * CUSTOM_TIMER_INTERVAL;
 			}
