@@ -55,6 +55,10 @@ public class LoadingCircleTests
             Assert.DoesNotContain(Color.Red.ToArgb(), stopped);
             Pump(300);
             Assert.Equal(stopped, Picture(circle));
+
+            circle.Active = true;
+            circle.Dispose();
+            Assert.True(circle.IsDisposed);
         }
     }
 

@@ -2,8 +2,10 @@ using System;
 using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Threading;
+using System.Windows.Forms;
 using CalneRia;
 using Xunit;
 
@@ -38,6 +40,8 @@ public class SkMediaTests
             File.Delete(hello);
             File.Delete(world);
             Posted posted = new Posted();
+            // The message windows must not put WinForms' own context in place of the test's.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             SynchronizationContext.SetSynchronizationContext(posted);
             try
             {
@@ -50,13 +54,30 @@ public class SkMediaTests
                     Assert.True(posted.Callbacks.TryTake(out callback, 20000));
                     callback(null);
                 }
+
+                // With the service gone the run fails: its error is shown and no earlier clip is played.
+                server.Kill();
+                server.WaitForExit();
+                media.PlayerString(media.到语音文本枚举("again"));
+                SendOrPostCallback completed;
+                Assert.True(posted.Callbacks.TryTake(out completed, 20000));
+                completed(null);
+                Form shown = Application.OpenForms.Cast<Form>().Single(f => f.Text == "语音转换失败");
+                shown.Close();
+
+                // A text with no words asks for nothing and has nothing to play.
+                media.PlayerString(media.到语音文本枚举(" "));
+                Assert.True(posted.Callbacks.TryTake(out completed, 20000));
+                completed(null);
             }
             finally
             {
-                server.Kill();
+                if (!server.HasExited) server.Kill();
+                WindowsFormsSynchronizationContext.AutoInstall = true;
             }
-            Assert.Equal("RIFF", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(hello), 0, 4));
-            Assert.Equal("RIFF", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(world), 0, 4));
+            // Each clip is saved as the service sent it: MPEG audio frames.
+            Assert.Equal(0xFF, File.ReadAllBytes(hello)[0]);
+            Assert.Equal(0xFF, File.ReadAllBytes(world)[0]);
         }
     }
 

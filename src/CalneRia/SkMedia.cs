@@ -51,33 +51,38 @@ namespace CalneRia
             BackgroundWorker 异步朗读Sk = e as BackgroundWorker;
             ArrayList 语音文本数组 = o.Argument as ArrayList;
             ArrayList 语音文件数组 = new ArrayList();
-            // The text goes into the query string without encoding, and an empty list gives no
-            // requests and never reaches the Count divisions.
+            // The text is escaped into the query string, and an empty list gives no requests and
+            // never reaches the Count divisions.
             for (int 未知遍历计数 = 0; 未知遍历计数 < 语音文本数组.Count; 未知遍历计数++)
             {
 
-                string TTS = @"http://translate.google.com/translate_tts?client=tw-ob&attrib_nl=true&q=" + 语音文本数组[未知遍历计数].ToString() + "";
+                string TTS = @"http://translate.google.com/translate_tts?client=tw-ob&attrib_nl=true&q=" + Uri.EscapeDataString(语音文本数组[未知遍历计数].ToString()) + "";
 
                 WebRequest myReq = WebRequest.Create(TTS);
-                Stream rbs = myReq.GetResponse().GetResponseStream();
-                if (Directory.Exists(CalneRia.SkPath.软件临时目录 + "/Voice/") == false)
+                using (Stream rbs = myReq.GetResponse().GetResponseStream())
                 {
-                    Directory.CreateDirectory(CalneRia.SkPath.软件临时目录 + "/Voice/");
-                }//如果目录不存在就创建
-                // FileMode.Create overwrites an existing clip with the same text, so duplicate
-                // items keep only the last download.
-                FileStream fs = new FileStream(语音文件路径(语音文本数组[未知遍历计数].ToString()), FileMode.Create);
-                byte[] buf = new byte[30 * 1024]; // 30k
-                int 读取长度 = rbs.Read(buf, 0, 30 * 1024);
-                while (读取长度 > 0)
-                {
-                    fs.Write(buf, 0, 读取长度);
-                    读取长度 = rbs.Read(buf, 0, 30 * 1024);
+                    if (Directory.Exists(CalneRia.SkPath.软件临时目录 + "/Voice/") == false)
+                    {
+                        Directory.CreateDirectory(CalneRia.SkPath.软件临时目录 + "/Voice/");
+                    }//如果目录不存在就创建
+                    // FileMode.Create overwrites an existing clip with the same text, so duplicate
+                    // items keep only the last download.
+                    using (FileStream fs = new FileStream(语音文件路径(语音文本数组[未知遍历计数].ToString()), FileMode.Create))
+                    {
+                        byte[] buf = new byte[30 * 1024]; // 30k
+                        int 读取长度 = rbs.Read(buf, 0, 30 * 1024);
+                        while (读取长度 > 0)
+                        {
+                            fs.Write(buf, 0, 读取长度);
+                            读取长度 = rbs.Read(buf, 0, 30 * 1024);
+                        }
+                        fs.Flush();
+                        fs.Close();
+                    }
+                    rbs.Close();
                 }
-                fs.Flush();
-                fs.Close();
-                rbs.Close();
-                当前语音名 = 语音文本数组[未知遍历计数].ToString();
+                // The name also goes with this run's result, so another run's name can't take its place.
+                o.Result = 当前语音名 = 语音文本数组[未知遍历计数].ToString();
                 // Spreads about half a second of delay across the whole run, e.g. 4 items sleep
                 // 125 ms each.
                 Thread.Sleep(Convert.ToInt32((float)500 / (float)语音文本数组.Count));
@@ -118,9 +123,49 @@ namespace CalneRia
         private void 朗读完成(object e, RunWorkerCompletedEventArgs o)
         {
 
-            // Only the last saved name is loaded, and if DoWork failed this runs anyway with
-            // whatever name was set before.
-            播放Sk.SoundLocation = CalneRia.SkPath.软件临时目录 + "\\Voice\\" + 当前语音名 + ".mp3";
+            // Only the clip saved last is played; a failed run shows its error instead, and a
+            // text with no words saves no clip to play.
+            if (o.Error != null)
+            {
+                new ISk.SkBaseShowMessage("语音转换失败", o.Error.Message);
+                return;
+            }
+            if (o.Result == null)
+            {
+                return;
+            }
+            // The service answers MP3 and SoundPlayer plays wave data only, so the clip is
+            // decoded into a 16-bit PCM wave in memory first.
+            MemoryStream 波形 = new MemoryStream();
+            BinaryWriter 写入 = new BinaryWriter(波形);
+            using (NLayer.MpegFile mp3 = new NLayer.MpegFile(CalneRia.SkPath.软件临时目录 + "\\Voice\\" + (string)o.Result + ".mp3"))
+            {
+                写入.Write(new byte[44]);
+                float[] 样本 = new float[4096];
+                for (int 样本数 = mp3.ReadSamples(样本, 0, 样本.Length); 样本数 > 0; 样本数 = mp3.ReadSamples(样本, 0, 样本.Length))
+                {
+                    for (int i = 0; i < 样本数; i++)
+                    {
+                        写入.Write((short)(Math.Max(-1f, Math.Min(1f, 样本[i])) * short.MaxValue));
+                    }
+                }
+                int 数据长度 = (int)波形.Length - 44;
+                波形.Position = 0;
+                写入.Write(System.Text.Encoding.ASCII.GetBytes("RIFF"));
+                写入.Write(36 + 数据长度);
+                写入.Write(System.Text.Encoding.ASCII.GetBytes("WAVEfmt "));
+                写入.Write(16);
+                写入.Write((short)1);
+                写入.Write((short)mp3.Channels);
+                写入.Write(mp3.SampleRate);
+                写入.Write(mp3.SampleRate * mp3.Channels * 2);
+                写入.Write((short)(mp3.Channels * 2));
+                写入.Write((short)16);
+                写入.Write(System.Text.Encoding.ASCII.GetBytes("data"));
+                写入.Write(数据长度);
+            }
+            波形.Position = 0;
+            播放Sk.Stream = 波形;
             播放Sk.Load();
             播放Sk.Play();
 
