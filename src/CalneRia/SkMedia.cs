@@ -18,7 +18,6 @@ namespace CalneRia
 
         private BackgroundWorker 异步朗读Sk;
         private SoundPlayer 播放Sk;
-        private string 当前语音名;
        
         public SkMedia()
         {
@@ -81,8 +80,8 @@ namespace CalneRia
                     }
                     rbs.Close();
                 }
-                // The name also goes with this run's result, so another run's name can't take its place.
-                o.Result = 当前语音名 = 语音文本数组[未知遍历计数].ToString();
+                // The name goes with this run's result, so another run's name can't take its place.
+                o.Result = 语音文本数组[未知遍历计数].ToString();
                 // Spreads about half a second of delay across the whole run, e.g. 4 items sleep
                 // 125 ms each.
                 Thread.Sleep(Convert.ToInt32((float)500 / (float)语音文本数组.Count));
@@ -138,7 +137,7 @@ namespace CalneRia
             // decoded into a 16-bit PCM wave in memory first.
             MemoryStream 波形 = new MemoryStream();
             BinaryWriter 写入 = new BinaryWriter(波形);
-            using (NLayer.MpegFile mp3 = new NLayer.MpegFile(CalneRia.SkPath.软件临时目录 + "\\Voice\\" + (string)o.Result + ".mp3"))
+            using (NLayer.MpegFile mp3 = new NLayer.MpegFile(语音文件路径((string)o.Result)))
             {
                 写入.Write(new byte[44]);
                 float[] 样本 = new float[4096];
