@@ -33,7 +33,7 @@ public class LoadingCircleTests
     {
         using (Form form = new Form())
         {
-            LoadingCircle circle = new LoadingCircle { Size = new Size(60, 60), Color = Color.Red, RotationSpeed = 1 };
+            LoadingCircle circle = new LoadingCircle { Size = new Size(60, 60), Color = Color.Red, RotationSpeed = 4 };
             circle.SetCircleAppearance(12, 4, 10, 25);
             form.Controls.Add(circle);
             form.Show();
