@@ -45,9 +45,9 @@ namespace CalneRia
 
 		private const int FIREFOX_ROTATION_SPEED = 2;
 
-		private const int FIREFOX_ACTIVE_TICK_INDEX = 6;
+		private const int FIREFOX_SPOKE_THICKNESS = 6;
 
-		private const int FIREFOX_INACTIVE_TICK_INDEX = 7;
+		private const int FIREFOX_OUTER_CIRCLE_RADIUS = 7;
 
 		private const int IE7_NUMBER_SPOKE = 9;
 
@@ -337,8 +337,7 @@ namespace CalneRia
 
 		private void OnFirefoxStyleLoad()
 		{
-			// The two tick indices give this preset its spoke thickness and outer radius.
-			this.SetCircleAppearance(FIREFOX_NUMBER_SPOKE, FIREFOX_ACTIVE_TICK_INDEX, FIREFOX_INNER_CIRCLE_RADIUS, FIREFOX_INACTIVE_TICK_INDEX);
+			this.SetCircleAppearance(FIREFOX_NUMBER_SPOKE, FIREFOX_SPOKE_THICKNESS, FIREFOX_INNER_CIRCLE_RADIUS, FIREFOX_OUTER_CIRCLE_RADIUS);
 			this.RotationSpeed = FIREFOX_ROTATION_SPEED;
 		}
 
