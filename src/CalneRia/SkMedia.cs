@@ -44,18 +44,17 @@ namespace CalneRia
             异步朗读Sk.RunWorkerAsync(语音文本数组);
         }
 
-        private void 朗读后台处理(object e, DoWorkEventArgs o)
+        private void 朗读后台处理(object sender, DoWorkEventArgs e)
         {
             // 后台操作
-            BackgroundWorker 异步朗读Sk = e as BackgroundWorker;
-            ArrayList 语音文本数组 = o.Argument as ArrayList;
-            ArrayList 语音文件数组 = new ArrayList();
+            BackgroundWorker 异步朗读Sk = sender as BackgroundWorker;
+            ArrayList 语音文本数组 = e.Argument as ArrayList;
             // The text is escaped into the query string, and an empty list gives no requests and
             // never reaches the Count divisions.
-            for (int 未知遍历计数 = 0; 未知遍历计数 < 语音文本数组.Count; 未知遍历计数++)
+            for (int 文本序号 = 0; 文本序号 < 语音文本数组.Count; 文本序号++)
             {
 
-                string TTS = @"http://translate.google.com/translate_tts?client=tw-ob&attrib_nl=true&q=" + Uri.EscapeDataString(语音文本数组[未知遍历计数].ToString()) + "";
+                string TTS = @"http://translate.google.com/translate_tts?client=tw-ob&attrib_nl=true&q=" + Uri.EscapeDataString(语音文本数组[文本序号].ToString());
 
                 WebRequest myReq = WebRequest.Create(TTS);
                 using (Stream rbs = myReq.GetResponse().GetResponseStream())
@@ -66,14 +65,14 @@ namespace CalneRia
                     }//如果目录不存在就创建
                     // FileMode.Create overwrites an existing clip with the same text, so duplicate
                     // items keep only the last download.
-                    using (FileStream fs = new FileStream(语音文件路径(语音文本数组[未知遍历计数].ToString()), FileMode.Create))
+                    using (FileStream fs = new FileStream(语音文件路径(语音文本数组[文本序号].ToString()), FileMode.Create))
                     {
                         byte[] buf = new byte[30 * 1024]; // 30k
-                        int 读取长度 = rbs.Read(buf, 0, 30 * 1024);
+                        int 读取长度 = rbs.Read(buf, 0, buf.Length);
                         while (读取长度 > 0)
                         {
                             fs.Write(buf, 0, 读取长度);
-                            读取长度 = rbs.Read(buf, 0, 30 * 1024);
+                            读取长度 = rbs.Read(buf, 0, buf.Length);
                         }
                         fs.Flush();
                         fs.Close();
@@ -81,17 +80,17 @@ namespace CalneRia
                     rbs.Close();
                 }
                 // The name goes with this run's result, so another run's name can't take its place.
-                o.Result = 语音文本数组[未知遍历计数].ToString();
+                e.Result = 语音文本数组[文本序号].ToString();
                 // Spreads about half a second of delay across the whole run, e.g. 4 items sleep
                 // 125 ms each.
-                Thread.Sleep(Convert.ToInt32((float)500 / (float)语音文本数组.Count));
+                Thread.Sleep(Convert.ToInt32(500f / 语音文本数组.Count));
                 // Reports cumulative percent, e.g. item 2 of 4 gives 50, and the last item always
                 // gives 100.
-                异步朗读Sk.ReportProgress((未知遍历计数 + 1) * 100 / 语音文本数组.Count);
+                异步朗读Sk.ReportProgress((文本序号 + 1) * 100 / 语音文本数组.Count);
                 // Cancellation is turned off on this worker, so this check never breaks the loop.
                 if (异步朗读Sk.CancellationPending)
                 {
-                    o.Cancel = true;
+                    e.Cancel = true;
                     break;
                 }
             }
@@ -112,24 +111,24 @@ namespace CalneRia
             return 文件路径;
         }
 
-        private void 朗读进度改变(object e, ProgressChangedEventArgs o)
+        private void 朗读进度改变(object sender, ProgressChangedEventArgs e)
         {
-            ISk.SkBaseShowMessage 第一提示窗口 = new ISk.SkBaseShowMessage("语音转换进度", "正在转换语音中" + Convert.ToString(o.ProgressPercentage) + "%".ToString());
+            ISk.SkBaseShowMessage 第一提示窗口 = new ISk.SkBaseShowMessage("语音转换进度", "正在转换语音中" + Convert.ToString(e.ProgressPercentage) + "%");
             第一提示窗口.Close();
 
         }
 
-        private void 朗读完成(object e, RunWorkerCompletedEventArgs o)
+        private void 朗读完成(object sender, RunWorkerCompletedEventArgs e)
         {
 
             // Only the clip saved last is played; a failed run shows its error instead, and a
             // text with no words saves no clip to play.
-            if (o.Error != null)
+            if (e.Error != null)
             {
-                new ISk.SkBaseShowMessage("语音转换失败", o.Error.Message);
+                new ISk.SkBaseShowMessage("语音转换失败", e.Error.Message);
                 return;
             }
-            if (o.Result == null)
+            if (e.Result == null)
             {
                 return;
             }
@@ -137,7 +136,7 @@ namespace CalneRia
             // decoded into a 16-bit PCM wave in memory first.
             MemoryStream 波形 = new MemoryStream();
             BinaryWriter 写入 = new BinaryWriter(波形);
-            using (NLayer.MpegFile mp3 = new NLayer.MpegFile(语音文件路径((string)o.Result)))
+            using (NLayer.MpegFile mp3 = new NLayer.MpegFile(语音文件路径((string)e.Result)))
             {
                 写入.Write(new byte[44]);
                 float[] 样本 = new float[4096];
