@@ -1,12 +1,11 @@
 using System.Collections.Generic;
 using System.ComponentModel;
-using CalneRia;
 namespace CalneRia
 {
     public class BindingCollection<T> : BindingList<T>
        
     {
-        private bool allow_sorting = false;
+        private bool isSorted = false;
         private ListSortDirection sortDirection;
         private PropertyDescriptor sortProperty;
         public BindingCollection()
@@ -24,7 +23,7 @@ namespace CalneRia
         protected override void ApplySortCore(PropertyDescriptor property,
             ListSortDirection direction)
         {
-            allow_sorting = true;
+            isSorted = true;
             this.sortDirection = direction;
             this.sortProperty = property;
             List<T> sorted = new List<T>(this.Items);
@@ -39,12 +38,12 @@ namespace CalneRia
 
         protected override void RemoveSortCore()
         {
-            allow_sorting = false;
+            isSorted = false;
         }
 
         protected override bool IsSortedCore
         {
-            get { return allow_sorting; }
+            get { return isSorted; }
         }
 
         protected override ListSortDirection SortDirectionCore
